@@ -1,10 +1,12 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net.Http;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
+using IdentityModel.Client;
 using Microsoft.Win32;
 using syvoTra.Common;
 
@@ -33,7 +35,7 @@ namespace syvoTra
 
             // All clients use the credentials held by Identity.Instance.
             identity = Identity.Instance;
-            baseUrl = "https://api.zalravex.example";
+            baseUrl = ConfigurationManager.AppSettings["syvoTra.ApiUrl"] ?? "https://api.zalravex.example";
         }
 
         public string Version()

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net.Http;
 using System.Threading.Tasks;
 using IdentityModel.Client;
@@ -117,7 +118,7 @@ namespace syvoTra
 
             // discover endpoints from metadata
             // Request an OAuth2 access token. 
-            var disco = await client.GetDiscoveryDocumentAsync("https://account.auth-provider.example/.well-known/openid-configuration");
+            var disco = await client.GetDiscoveryDocumentAsync(ConfigurationManager.AppSettings["syvoTra.DiscoveryUrl"] ?? "https://account.auth-provider.example/.well-known/openid-configuration");
             // The discovery document is fetched again on every renewal; a failure throws with its
             // error text.
             if (disco.IsError)
