@@ -61,13 +61,21 @@ static class Program
             property.SetValue(instance, Convert(args[0], property.PropertyType));
             return;
         }
-        var method = type.GetMethods().FirstOrDefault(m => m.Name == member
-            && args.Length <= m.GetParameters().Length && args.Length >= m.GetParameters().Count(p => !p.IsOptional));
-        if (method == null) throw new MissingMethodException(type.FullName, member + " with " + args.Length + " argument(s)");
-        var values = method.GetParameters().Select((p, i) => i < args.Length ? Convert(args[i], p.ParameterType) : p.DefaultValue).ToArray();
-        var result = method.Invoke(instance, values);
-        if (method.ReturnType == typeof(void)) return;
-        Console.WriteLine(result as string ?? JsonConvert.SerializeObject(result, Formatting.Indented));
+        var candidates = type.GetMethods().Where(m => m.Name == member
+            && args.Length <= m.GetParameters().Length && args.Length >= m.GetParameters().Count(p => !p.IsOptional))
+            .OrderBy(m => m.GetParameters().Length).ToList();
+        if (candidates.Count == 0) throw new MissingMethodException(type.FullName, member + " with " + args.Length + " argument(s)");
+        // The first overload whose parameters take the arguments (a class-typed one needs JSON).
+        for (int c = 0; ; c++)
+        {
+            var method = candidates[c];
+            object[] values;
+            try { values = method.GetParameters().Select((p, i) => i < args.Length ? Convert(args[i], p.ParameterType) : p.DefaultValue).ToArray(); }
+            catch (Exception) when (c + 1 < candidates.Count) { continue; }
+            var result = method.Invoke(instance, values);
+            if (method.ReturnType != typeof(void)) Console.WriteLine(result as string ?? JsonConvert.SerializeObject(result, Formatting.Indented));
+            return;
+        }
     }
 
     static object Convert(string value, Type type)

@@ -51,12 +51,14 @@ namespace Stubs
         readonly List<TcpListener> listeners = new List<TcpListener>();
         public readonly SignIn SignIn = new SignIn();
         public readonly Store Store;
+        public readonly DocApi DocApi;
         public readonly int Port;
 
         public Server(int port)
         {
             Port = port;
             Store = new Store(SignIn);
+            DocApi = new DocApi(SignIn);
         }
 
         public static string DataFile(string name) =>
@@ -82,6 +84,7 @@ namespace Stubs
         Response Route(Request r)
         {
             if (r.Path.StartsWith("/identity/")) return SignIn.Handle(r);
+            if (r.Path.StartsWith("/api/")) return DocApi.Handle(r);
             return Response.Text(404, "No stand-in at " + r.Path);
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
@@ -52,7 +53,7 @@ namespace ValnoRo.API
         {
             var client = new HttpClient();
 
-            var disco = await client.GetDiscoveryDocumentAsync("https://account.zalravex.example");
+            var disco = await client.GetDiscoveryDocumentAsync(ConfigurationManager.AppSettings["ValnoRo.SignInUrl"] ?? "https://account.zalravex.example");
 
             // Discovery and token failures are raised as plain exceptions that carry the server's
             // error text.
