@@ -52,6 +52,9 @@ namespace Stubs
         public readonly SignIn SignIn = new SignIn();
         public readonly Store Store;
         public readonly DocApi DocApi;
+        public readonly Isds Isds = new Isds();
+        /// <summary>When set, a request sent to the server as a proxy must carry these Basic credentials.</summary>
+        public string ProxyUser, ProxyPassword;
         public readonly int Port;
 
         public Server(int port)
@@ -67,7 +70,7 @@ namespace Stubs
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 5080;
-            new Server(port).Start();
+            new Server(port) { ProxyUser = args.Length > 2 ? args[1] : null, ProxyPassword = args.Length > 2 ? args[2] : null }.Start();
             Console.WriteLine("Stand-ins on http://127.0.0.1:{0}/ (005 API on port {1}); Ctrl+C ends.", port, port + 1);
             Thread.Sleep(Timeout.Infinite);
         }
@@ -83,7 +86,15 @@ namespace Stubs
 
         Response Route(Request r)
         {
+            if (r.ViaProxy && ProxyUser != null
+                && r.Header("Proxy-Authorization") != "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(ProxyUser + ":" + ProxyPassword)))
+            {
+                var challenge = Response.Text(407, "Proxy authentication required");
+                challenge.Headers["Proxy-Authenticate"] = "Basic realm=\"stand-in proxy\"";
+                return challenge;
+            }
             if (r.Path.StartsWith("/identity/")) return SignIn.Handle(r);
+            if (r.Path.StartsWith("/isds/") || r.Path.StartsWith("/czebox/")) return Isds.Handle(r);
             if (r.Path.StartsWith("/api/")) return DocApi.Handle(r);
             return Response.Text(404, "No stand-in at " + r.Path);
         }

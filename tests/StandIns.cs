@@ -9,7 +9,7 @@ namespace Tests
     public class StandIns : IDisposable
     {
         public const int Port = 5090;
-        public readonly Stubs.Server Server = new Stubs.Server(Port).Start();
+        public readonly Stubs.Server Server = new Stubs.Server(Port) { ProxyUser = "proxyuser", ProxyPassword = "proxypass" }.Start();
 
         public StandIns()
         {

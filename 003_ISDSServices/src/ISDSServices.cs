@@ -1,3 +1,4 @@
+using ISDSServices;
 using System;
 using System.Web.Services;
 using System.Diagnostics;

@@ -1,3 +1,4 @@
+using ISDSServices;
 using System.Xml.Serialization;
 
 

@@ -85,23 +85,23 @@ namespace ISDSServices
 		/// </summary>
 		public void Inititialize(string LoginName, string Password)
 		{
-			_dsbox = new ISDSBox(LoginType.Password, PortalType.Prod, LoginName, Password, null, null);
+			_dsbox = new ISDSBox(LoginType.Password, PortalType.Prod, LoginName, Password, null, _proxy);
 		}
 
 		public void Inititialize(string CertFileName)
 		{
-			_dsbox = new ISDSBox(LoginType.Cert, PortalType.Prod, null, null, CertFileName, null);
+			_dsbox = new ISDSBox(LoginType.Cert, PortalType.Prod, null, null, CertFileName, _proxy);
 		}
 
 		public void InititializeAsTest(string LoginName, string Password)
 		{
 			// Same as Inititialize, but against the CZebox test portal instead of production.
-			_dsbox = new ISDSBox(LoginType.Password, PortalType.CZebox, LoginName, Password, null, null);
+			_dsbox = new ISDSBox(LoginType.Password, PortalType.CZebox, LoginName, Password, null, _proxy);
 		}
 
 		public void InititializeAsTest(string CertFileName)
 		{
-			_dsbox = new ISDSBox(LoginType.Cert, PortalType.CZebox, null, null, CertFileName, null);
+			_dsbox = new ISDSBox(LoginType.Cert, PortalType.CZebox, null, null, CertFileName, _proxy);
 		}
 
 		/// <summary>
