@@ -53,6 +53,7 @@ namespace Stubs
         public readonly Store Store;
         public readonly DocApi DocApi;
         public readonly Isds Isds = new Isds();
+        public readonly Eet Eet = new Eet();
         /// <summary>When set, a request sent to the server as a proxy must carry these Basic credentials.</summary>
         public string ProxyUser, ProxyPassword;
         public readonly int Port;
@@ -95,6 +96,7 @@ namespace Stubs
             }
             if (r.Path.StartsWith("/identity/")) return SignIn.Handle(r);
             if (r.Path.StartsWith("/isds/") || r.Path.StartsWith("/czebox/")) return Isds.Handle(r);
+            if (r.Path.StartsWith("/eet/")) return Eet.Handle(r);
             if (r.Path.StartsWith("/api/")) return DocApi.Handle(r);
             return Response.Text(404, "No stand-in at " + r.Path);
         }

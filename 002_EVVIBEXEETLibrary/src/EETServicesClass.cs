@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Xml;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -86,11 +87,11 @@ namespace EVVIBEX.EETLibrary
 
             if (neprodukcni)
             {
-                eet.UrlAddress = Properties.Resources.EETServicePlayGroundUrlAddress;
+                eet.UrlAddress = ConfigurationManager.AppSettings["EETServicePlayGroundUrlAddress"] ?? Properties.Resources.EETServicePlayGroundUrlAddress;
             }
             else
             {
-                eet.UrlAddress = Properties.Resources.EETServiceUrlAddress;
+                eet.UrlAddress = ConfigurationManager.AppSettings["EETServiceUrlAddress"] ?? Properties.Resources.EETServiceUrlAddress;
             }
 
             bool loadcert = true;
@@ -140,8 +141,7 @@ namespace EVVIBEX.EETLibrary
                 uuid = x.InnerText;
             }
             // An empty or missing uuid gets a generated one, which is also written back so the
-            // caller can resend with the same ID; a supplied uuid is left in the XML and not
-            // copied into the header here.
+            // caller can resend with the same ID; a supplied uuid goes into the header as it is.
             if (string.IsNullOrEmpty(uuid))
             {
                 eet.Hlavicka.uuid_zpravy = eet.GenerateUUID();
@@ -150,6 +150,10 @@ namespace EVVIBEX.EETLibrary
                     x = trzbanode.AppendChild(trzba.CreateElement("uuid_zpravy"));
                 }
                 x.InnerText = eet.Hlavicka.uuid_zpravy;
+            }
+            else
+            {
+                eet.Hlavicka.uuid_zpravy = uuid;
             }
             
             // dat_odesl
