@@ -39,7 +39,7 @@ namespace Stubs
                     case "dativery": return Response.Json(true);
                     case "folders": return Folders(r);
                     case "files": return Files(r, seg.Skip(1).ToArray(), user);
-                    case "mails": return Upload(r, "Mail/" + r.Query["label"] + "/" + Server.Multipart(r).FirstOrDefault()?.FileName, true, user);
+                    case "mails": return Upload(r, "Mail/" + r.Query["label"] + "/", true, user);
                     case "documents": return Documents(r, seg.Skip(1).ToArray());
                     case "documentproperties": return DocumentProperties(r, seg.Skip(1).ToArray());
                     case "registers": return Registers(r, seg.Skip(1).ToArray());
@@ -151,6 +151,7 @@ namespace Stubs
         {
             var file = Server.Multipart(r).FirstOrDefault(p => p.Name == "File" && p.FileName != null);
             if (file == null) return Response.Text(400, "The request holds no part named File");
+            if (path.EndsWith("/")) path += file.FileName;
             var disk = Disk(path);
             if (File.Exists(disk))
             {

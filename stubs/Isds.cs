@@ -61,14 +61,9 @@ namespace Stubs
             Response.Text(200, new XDocument(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
                 new XElement(Soap + "Body", new XElement(Ns + name, content)))).ToString(), "text/xml; charset=utf-8");
 
-        static Response Fault(string text)
-        {
-            var response = Answer("unused");
-            response.Status = 500;
-            response.Body = Encoding.UTF8.GetBytes(new XDocument(new XElement(Soap + "Envelope", new XElement(Soap + "Body",
-                new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", text))))).ToString());
-            return response;
-        }
+        static Response Fault(string text) =>
+            Response.Text(500, new XDocument(new XElement(Soap + "Envelope", new XElement(Soap + "Body",
+                new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", text))))).ToString(), "text/xml; charset=utf-8");
 
         static XElement DbStatus(string code, string message) => new XElement(Ns + "dbStatus", new XElement(Ns + "dbStatusCode", code), new XElement(Ns + "dbStatusMessage", message));
         static XElement DmStatus(string code, string message) => new XElement(Ns + "dmStatus", new XElement(Ns + "dmStatusCode", code), new XElement(Ns + "dmStatusMessage", message));

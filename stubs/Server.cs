@@ -15,7 +15,7 @@ namespace Stubs
 {
     public class Request
     {
-        public string Method, Target, Path, Host;
+        public string Method, Target, Path;
         public NameValueCollection Query;
         public Dictionary<string, string> Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public byte[] Body;
@@ -163,12 +163,10 @@ namespace Stubs
                 r.Headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
             }
             var target = r.Target;
-            r.Host = r.Header("Host");
             if (target.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
             {
                 var uri = new Uri(target);
                 r.ViaProxy = true;
-                r.Host = uri.Authority;
                 target = uri.PathAndQuery;
             }
             int q = target.IndexOf('?');
