@@ -63,6 +63,11 @@ namespace Tests
             noCredentials.SetupProxy("127.0.0.1", StandIns.Port);
             noCredentials.InititializeAsTest("jana01", "Heslo-789");
             Assert.Equal(HttpStatusCode.ProxyAuthenticationRequired, Refusal(() => noCredentials.GetOwnerInfoFromLogin()));
+
+            var loggedInFirst = new Box();
+            loggedInFirst.InititializeAsTest("jana01", "Heslo-789");
+            loggedInFirst.SetupProxy("127.0.0.1", StandIns.Port);
+            Assert.Equal(HttpStatusCode.ProxyAuthenticationRequired, Refusal(() => loggedInFirst.GetOwnerInfoFromLogin()));
         }
 
         [Fact]
@@ -74,7 +79,7 @@ namespace Tests
                 "<message><envelope><dbIDRecipient>xyz9uvw</dbIDRecipient><dmAnnotation>Invoice</dmAnnotation></envelope><files>" +
                 "<file><dmFileDescr>a.txt</dmFileDescr><filepath>" + local + "</filepath></file>" +
                 "<file><dmFileDescr>b.txt</dmFileDescr><fileasbase64string>Tm90ZQ==</fileasbase64string></file>" +
-                "<file><dmFileDescr>c.txt</dmFileDescr><dmFileMetaType>signature</dmFileMetaType><filepath>" + local + ".none</filepath></file>" +
+                "<file><dmFileDescr>c.txt</dmFileDescr><dmFileMetaType>signature</dmFileMetaType><fileasbase64string></fileasbase64string></file>" +
                 "</files></message>"));
             Assert.Equal("true", response.Element("Status").Element("Success").Value);
             var dmID = response.Element("dmID").Value;
@@ -83,7 +88,13 @@ namespace Tests
             Assert.Equal("Invoice", sent.Input.Descendants(Ns + "dmAnnotation").Single().Value);
             var files = sent.Input.Descendants(Ns + "dmFile").ToList();
             Assert.Equal(new[] { "main", "enclosure", "signature" }, files.Select(f => (string)f.Attribute("dmFileMetaType")));
-            Assert.Equal(new[] { "aW52b2ljZQ==", "Tm90ZQ==", null }, files.Select(f => (string)f.Element(Ns + "dmEncodedContent")));
+            Assert.Equal(new[] { "aW52b2ljZQ==", "Tm90ZQ==", "" }, files.Select(f => (string)f.Element(Ns + "dmEncodedContent")));
+
+            // A file that cannot be read stops the message.
+            var count = standIns.Server.Isds.Messages.Count;
+            Assert.Throws<FileNotFoundException>(() => LoggedIn().CreateMessage(
+                "<message><envelope><dbIDRecipient>xyz9uvw</dbIDRecipient></envelope><files><file><filepath>" + local + ".none</filepath></file></files></message>"));
+            Assert.Equal(count, standIns.Server.Isds.Messages.Count);
         }
 
         [Fact]

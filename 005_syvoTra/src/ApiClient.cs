@@ -69,7 +69,7 @@ namespace syvoTra
         private async Task<ResultModel> GetAsync(string method)
         {
             // The method argument is a path resolved against baseUrl.
-            var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
+            using var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
             try
             {
                 client.SetBearerToken(await identity.GetAccessTokenAsync());
@@ -79,7 +79,7 @@ namespace syvoTra
                 // status 401 with the exception message as Data.
                 return new ResultModel(false, 401, e.Message);
             }
-            var response = await client.GetAsync(string.Format(method));
+            using var response = await client.GetAsync(method);
             // HTTP error statuses are returned in the result, never thrown; Data holds the
             // response body either way.
             return new ResultModel(response.IsSuccessStatusCode, (int)response.StatusCode, await response.Content.ReadAsStringAsync());
@@ -92,7 +92,7 @@ namespace syvoTra
 
         private async Task<ResultModel> PutAsync(string method, string body)
         {
-            var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
+            using var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
             try
             {
                 client.SetBearerToken(await identity.GetAccessTokenAsync());
@@ -103,7 +103,7 @@ namespace syvoTra
             }
             // The body is sent as UTF-8 JSON exactly as given.
             HttpContent content = new StringContent(body, Encoding.UTF8, "application/json");
-            var response = await client.PutAsync(string.Format(method), content);
+            using var response = await client.PutAsync(method, content);
             return new ResultModel(response.IsSuccessStatusCode, (int)response.StatusCode, await response.Content.ReadAsStringAsync());
         }
 
@@ -114,7 +114,7 @@ namespace syvoTra
 
         private async Task<ResultModel> PostAsync(string method, string body)
         {
-            var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
+            using var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
             try
             {
                 client.SetBearerToken(await identity.GetAccessTokenAsync());
@@ -124,7 +124,7 @@ namespace syvoTra
                 return new ResultModel(false, 401, e.Message);
             }
             HttpContent content = new StringContent(body, Encoding.UTF8, "application/json");
-            var response = await client.PostAsync(string.Format(method), content);
+            using var response = await client.PostAsync(method, content);
             return new ResultModel(response.IsSuccessStatusCode, (int)response.StatusCode, await response.Content.ReadAsStringAsync());
         }
 
@@ -135,7 +135,7 @@ namespace syvoTra
 
         private async Task<ResultModel> DeleteAsync(string method)
         {
-            var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
+            using var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
             try
             {
                 client.SetBearerToken(await identity.GetAccessTokenAsync());
@@ -144,7 +144,7 @@ namespace syvoTra
             {
                 return new ResultModel(false, 401, e.Message);
             }
-            var response = await client.DeleteAsync(string.Format(method));
+            using var response = await client.DeleteAsync(method);
             return new ResultModel(response.IsSuccessStatusCode, (int)response.StatusCode, await response.Content.ReadAsStringAsync());
         }
 
@@ -155,7 +155,7 @@ namespace syvoTra
 
         private async Task<ResultModel> DownloadAsync(string method, string outPath)
         {
-            var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
+            using var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
             try
             {
                 client.SetBearerToken(await identity.GetAccessTokenAsync());
@@ -164,7 +164,7 @@ namespace syvoTra
             {
                 return new ResultModel(false, 401, e.Message);
             }
-            HttpResponseMessage response = await client.GetAsync(string.Format(method));
+            using HttpResponseMessage response = await client.GetAsync(method);
             if (response.IsSuccessStatusCode)
             {
                 var content = await response.Content.ReadAsStreamAsync();
@@ -188,7 +188,7 @@ namespace syvoTra
 
         private async Task<ResultModel> UploadAsync(string method, string filePath)
         {
-            var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
+            using var client = new HttpClient { BaseAddress = new Uri(baseUrl) };
             try
             {
                 client.SetBearerToken(await identity.GetAccessTokenAsync());
@@ -197,11 +197,11 @@ namespace syvoTra
             {
                 return new ResultModel(false, 401, e.Message);
             }
-            var multiContent = new MultipartFormDataContent();
+            using var multiContent = new MultipartFormDataContent();
             var fileContent = new StreamContent(File.OpenRead(filePath));
             // The MIME type comes from the "Content Type" value under the extension's key in
             // HKEY_CLASSES_ROOT, so ".PDF" is looked up as ".pdf".
-            RegistryKey key = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
+            using RegistryKey key = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
             // Falls back to application/octet-stream when the extension has no key or no Content
             // Type value.
             var contentType = key?.GetValue("Content Type")?.ToString() ?? "application/octet-stream";
@@ -210,7 +210,7 @@ namespace syvoTra
             // the directory.
             multiContent.Add(fileContent, "file", Path.GetFileName(filePath));
             // Uploads are sent with PUT, not POST.
-            var response = await client.PutAsync(method, multiContent);
+            using var response = await client.PutAsync(method, multiContent);
             return new ResultModel(response.IsSuccessStatusCode, (int)response.StatusCode, await response.Content.ReadAsStringAsync());
         }
     }

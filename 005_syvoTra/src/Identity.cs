@@ -112,7 +112,7 @@ namespace syvoTra
         /// </summary>
         private async Task<TokenResponse> getAccessTokenAsync()
         {
-            var client = new HttpClient();
+            using var client = new HttpClient();
 
             TokenResponse response = null;
 

@@ -49,6 +49,11 @@ namespace ISDSServices
 				service.Proxy = proxy;
 		}
 
+		public void SetProxy(WebProxy proxy)
+		{
+			_operations.Proxy = _info.Proxy = _search.Proxy = _access.Proxy = proxy;
+		}
+
 		public tMessageCreateOutput SendMessage(tMessageCreateInputDmEnvelope envelope, tFilesArrayDmFile[] files)
 		{
 			return _operations.CreateMessage(new tMessageCreateInput { dmEnvelope = envelope, dmFiles = files });

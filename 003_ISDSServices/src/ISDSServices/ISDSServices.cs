@@ -52,6 +52,9 @@ namespace ISDSServices
 				uriBuilder.Host = tcProxyServer;
 				uriBuilder.Port = tiProxyPort;
 				_proxy = new WebProxy(uriBuilder.Uri);	 
+				// A mailbox made before the proxy goes through it from now on too.
+				if (_dsbox != null)
+					_dsbox.SetProxy(_proxy);
 			}
 		}
 
@@ -279,9 +282,8 @@ namespace ISDSServices
 						}
 						catch
 						{
-							// Any open or read failure sends the file with null content instead of
-							// stopping the message.
-							loFileAsByteArray = null;
+							// Any open or read failure stops the message and reaches the caller.
+							throw;
 						}
 
 						loFile.Item = loFileAsByteArray;				

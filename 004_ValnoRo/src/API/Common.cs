@@ -21,6 +21,8 @@ namespace ValnoRo.API
                 // The closing tag is searched for with an escaped slash, the form it takes inside
                 // JSON-encoded text.
                 int endIndex = content.IndexOf("<\\/ExceptionMessage>");
+                // Plain XML carries the closing tag unescaped.
+                if (endIndex < 0) endIndex = content.IndexOf("</ExceptionMessage>");
                 // 18 is the length of "<ExceptionMessage>". For example, with the tag at index 5,
                 // the message starts at index 23 and runs up to the closing tag.
                 content = content.Substring(beginIndex + 18, endIndex - beginIndex - 18);
@@ -51,7 +53,7 @@ namespace ValnoRo.API
         }
         internal static async Task<string> GetBearerToken(string username, string pwd)
         {
-            var client = new HttpClient();
+            using var client = new HttpClient();
 
             var disco = await client.GetDiscoveryDocumentAsync(ConfigurationManager.AppSettings["ValnoRo.SignInUrl"] ?? "https://account.zalravex.example");
 

@@ -345,7 +345,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
                 FileSizeCheck(filePath);
                 // The MIME type comes from the "Content Type" value under the extension's key in
                 // HKEY_CLASSES_ROOT. If the key or value is missing, no type parameter is sent.
-                var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
+                using var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
                 if (mimeType != null && mimeType.GetValue("Content Type") != null)
                     parameters += "&type=" + HttpUtility.UrlEncode(mimeType.GetValue("Content Type").ToString());
                 if (update.HasValue)
@@ -750,7 +750,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
         /// </summary>
         private static void addFileToContent(string fileName, MultipartFormDataContent content)
         {
-            var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(fileName).ToLower());
+            using var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(fileName).ToLower());
             // The registry lookup gives the part's Content-Type. An unknown extension falls back
             // to application/octet-stream.
             var contentType = (mimeType != null && mimeType.GetValue("Content Type") != null) ? mimeType.GetValue("Content Type").ToString() : "application/octet-stream";
@@ -1457,7 +1457,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
             using (var client = await Common.GetHttpClient(BaseURL, userName, password))
             {
                 FileSizeCheck(filePath);
-                var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
+                using var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
                 // Sent as "main=True" or "main=False". It is the only query parameter, so it
                 // starts without '&'.
                 parameters += "main=" + main.ToString();
@@ -1499,7 +1499,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
             using (var client = await Common.GetHttpClient(BaseURL, userName, password))
             {
                 FileSizeCheck(filePath);
-                var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
+                using var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
 
                 using (var content = new MultipartFormDataContent())
                 {
