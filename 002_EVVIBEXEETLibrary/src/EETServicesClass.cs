@@ -641,7 +641,7 @@ namespace EVVIBEX.EETLibrary
                     break;
                 }
                 XmlNode trzbanodexml;
-                XmlElement varovani, test;
+                XmlElement responseerrors, item;
                 trzbanodexml = xmldoc.ImportNode(trzbanode, true);
                 resroot.AppendChild(trzbanodexml);
                 // nacteni odpovedi
@@ -653,12 +653,12 @@ namespace EVVIBEX.EETLibrary
                     List<global::EETLibrary.EET.OdpovedVarovaniType> listVarov = eet.Varovani;
                     if (listVarov.Count > 0)
                     {
-                        var varof = (XmlElement)resroot.AppendChild(xmldoc.CreateElement("varovani"));
+                        var varovani = (XmlElement)resroot.AppendChild(xmldoc.CreateElement("varovani"));
                         foreach (global::EETLibrary.EET.OdpovedVarovaniType varov in listVarov)
                         {
-                            test = (XmlElement)varof.AppendChild(xmldoc.CreateElement("varovaniitem"));
-                            test.AppendChild(xmldoc.CreateElement("text")).InnerText = eet.ConcatText(varov.Text);
-                            test.AppendChild(xmldoc.CreateElement("kod")).InnerText = varov.kod_varov.ToString();
+                            item = (XmlElement)varovani.AppendChild(xmldoc.CreateElement("varovaniitem"));
+                            item.AppendChild(xmldoc.CreateElement("text")).InnerText = eet.ConcatText(varov.Text);
+                            item.AppendChild(xmldoc.CreateElement("kod")).InnerText = varov.kod_varov.ToString();
                         }
                     }
                     List<string> listError;
@@ -669,11 +669,11 @@ namespace EVVIBEX.EETLibrary
                     if (!success)
                     {
                         xnsuccess.InnerText = success.ToString().ToLower();
-                        varovani = (XmlElement)resroot.AppendChild(xmldoc.CreateElement("responseerrors"));
+                        responseerrors = (XmlElement)resroot.AppendChild(xmldoc.CreateElement("responseerrors"));
                         foreach (string err in listError)
                         {
-                            test = (XmlElement)varovani.AppendChild(xmldoc.CreateElement("responseerrorsitem"));
-                            test.AppendChild(xmldoc.CreateElement("text")).InnerText = err;
+                            item = (XmlElement)responseerrors.AppendChild(xmldoc.CreateElement("responseerrorsitem"));
+                            item.AppendChild(xmldoc.CreateElement("text")).InnerText = err;
                         }
 
                     }
