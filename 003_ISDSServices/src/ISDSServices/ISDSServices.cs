@@ -117,7 +117,7 @@ namespace ISDSServices
 		{
 			bool lbSuccess = false;
 			string lsResponse = string.Empty;
-			tMessageCreateOutput loSoapOutput = new tMessageCreateOutput();
+			tMessageCreateOutput loSoapOutput;
 			tMessageCreateInputDmEnvelope loEnvelope = new tMessageCreateInputDmEnvelope();
 			XmlDocument loMessageDoc = new XmlDocument();
 
@@ -269,22 +269,15 @@ namespace ISDSServices
 					{
 						//ak je zadana cesta k suboru tak nacitame a nastavime do objektu sloboy vo formate byte array
 						byte[] loFileAsByteArray;
-						try
-						{
-							FileStream loFStream;
-							// The path is opened relative to the process working directory when it
-							// is not absolute.
-							loFStream = new FileStream(loNode.InnerText, FileMode.Open, FileAccess.Read); 
-							loFileAsByteArray = new byte[loFStream.Length];
-							// The cast to int limits a single read to files under 2 GB.
-							loFStream.Read(loFileAsByteArray, 0, (int)loFStream.Length); 
-							loFStream.Close();
-						}
-						catch
-						{
-							// Any open or read failure stops the message and reaches the caller.
-							throw;
-						}
+						// Any open or read failure stops the message and reaches the caller.
+						FileStream loFStream;
+						// The path is opened relative to the process working directory when it
+						// is not absolute.
+						loFStream = new FileStream(loNode.InnerText, FileMode.Open, FileAccess.Read); 
+						loFileAsByteArray = new byte[loFStream.Length];
+						// The cast to int limits a single read to files under 2 GB.
+						loFStream.Read(loFileAsByteArray, 0, (int)loFStream.Length); 
+						loFStream.Close();
 
 						loFile.Item = loFileAsByteArray;				
 					}
@@ -294,11 +287,9 @@ namespace ISDSServices
 						loNode = loFlNode.SelectSingleNode("fileasbase64string");
 						if(loNode != null)
 						{
-							byte[] loFileAsByteArray;
-							// Unlike the file path branch, invalid base64 throws FormatException
+							// Like an unreadable file path, invalid base64 throws FormatException
 							// out of CreateMessage.
-							loFileAsByteArray = Convert.FromBase64String(loNode.InnerText);
-							loFile.Item = loFileAsByteArray; 
+							loFile.Item = Convert.FromBase64String(loNode.InnerText);
 						}
 					}
 
@@ -366,7 +357,7 @@ namespace ISDSServices
 			if (lbSuccess) 
 			{
 				// Owner details are read only on success.
-				tDbOwnerInfo loOwninfo =(tDbOwnerInfo)loSoapOutput.dbOwnerInfo;
+				tDbOwnerInfo loOwninfo = loSoapOutput.dbOwnerInfo;
 				loElResponse.AppendChild(loResponseDoc.CreateElement("dbID")).InnerText = loOwninfo.dbID;  
 				loElResponse.AppendChild(loResponseDoc.CreateElement("firmName")).InnerText = loOwninfo.firmName; 
 			}
