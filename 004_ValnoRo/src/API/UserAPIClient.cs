@@ -168,8 +168,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
                 HttpResponseMessage response = await client.GetAsync(string.Format("api/folders?path={0}", HttpUtility.UrlEncode(remoteLocation)));
                 if (response.IsSuccessStatusCode)
                 {
-                    var folderContent = await response.Content.ReadAsAsync<FolderContent[]>();
-                    return folderContent;
+                    return await response.Content.ReadAsAsync<FolderContent[]>();
                 }
                 else
                 {
@@ -498,7 +497,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
         /// </summary>
         public PropertyDefinition CreatePropertyDefinition(string id, string title, string type, int order = 0, bool show = false, bool showInGrid = false)
         {
-            PropertyDefinition propertyDefinition = new PropertyDefinition()
+            return new PropertyDefinition()
             {
                 Id = id,
                 Name = title,
@@ -507,7 +506,6 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
                 ShowInGrid = showInGrid,
                 Type = type
             };
-            return propertyDefinition;
         }
 
         public APIResponse GetPropertyDefinition(string id) { 
@@ -530,8 +528,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
                 HttpResponseMessage response = await client.GetAsync(string.Format("api/files/propertydefinition/{0}", HttpUtility.UrlEncode(id)));
                 if (response.IsSuccessStatusCode)
                 {
-                    var property = await response.Content.ReadAsAsync<PropertyDefinition>();
-                    return property;
+                    return await response.Content.ReadAsAsync<PropertyDefinition>();
                 }
                 else
                 {
@@ -767,12 +764,12 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
         /// <summary>
         /// Throws when the file is larger than 100 MB.
         /// </summary>
-        private static void FileSizeCheck(string xmlFileName)
+        private static void FileSizeCheck(string fileName)
         {
             var maxSizeInMegabytes = 100;
             // FileInfo.Length throws if the file does not exist, so a missing file is reported
             // here, before any upload.
-            var fileInfo = new FileInfo(xmlFileName);
+            var fileInfo = new FileInfo(fileName);
             // The limit is 100 * 1024 * 1024 = 104,857,600 bytes. A file of exactly that size
             // passes; one byte more fails.
             if (fileInfo.Length > maxSizeInMegabytes * 1024 * 1024)
@@ -962,7 +959,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
                         files[i].Link = getDocumentLink(id);
                         files[i].FullName= files[i].Name;
                     }
-                    return await Task.Run(() => { return files; });
+                    return files;
                 }
                 else
                 {
@@ -1305,7 +1302,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
         /// </summary>
         public DocumentPropertyDefinition CreateDocumentPropertyDefinition(string id, string title, string type, bool show = false, bool editable = false)
         {
-            DocumentPropertyDefinition propertyDefinition = new DocumentPropertyDefinition()
+            return new DocumentPropertyDefinition()
             {
                 Id = id,
                 Name = title,
@@ -1313,7 +1310,6 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
                 Type = type,
                 Editable = editable
             };
-            return propertyDefinition;
         }
 
         public APIResponse GetDocumentPropertyDefinition(string id)
@@ -1336,8 +1332,7 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
                 HttpResponseMessage response = await client.GetAsync("api/documentproperties/definition?id=" + HttpUtility.UrlEncode(id));
                 if (response.IsSuccessStatusCode)
                 {
-                    var property = await response.Content.ReadAsAsync<DocumentPropertyDefinition>();
-                    return property;
+                    return await response.Content.ReadAsAsync<DocumentPropertyDefinition>();
                 }
                 else
                 {
@@ -1380,8 +1375,8 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
             {
                 // properties must be a JSON array of document properties. Malformed JSON yields an
                 // error response, and nothing is sent.
-                var properties_ = JsonConvert.DeserializeObject<DocumentProperty[]>(properties);
-                return new APIResponse(setDocumentProperties(documentId, properties_).Result);
+                var documentProperties = JsonConvert.DeserializeObject<DocumentProperty[]>(properties);
+                return new APIResponse(setDocumentProperties(documentId, documentProperties).Result);
             }
             catch (Exception ex)
             {
@@ -1457,7 +1452,6 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
             using (var client = await Common.GetHttpClient(BaseURL, userName, password))
             {
                 FileSizeCheck(filePath);
-                using var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
                 // Sent as "main=True" or "main=False". It is the only query parameter, so it
                 // starts without '&'.
                 parameters += "main=" + main.ToString();
@@ -1499,7 +1493,6 @@ System.Net.Security.SslPolicyErrors sslPolicyErrors)
             using (var client = await Common.GetHttpClient(BaseURL, userName, password))
             {
                 FileSizeCheck(filePath);
-                using var mimeType = Registry.ClassesRoot.OpenSubKey(Path.GetExtension(filePath).ToLower());
 
                 using (var content = new MultipartFormDataContent())
                 {
