@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
@@ -77,7 +78,7 @@ namespace syvoTra
             {
                 // If no token can be obtained, no request is sent and the failure comes back as
                 // status 401 with the exception message as Data.
-                return new ResultModel(false, 401, e.Message);
+                return new ResultModel(false, (int)HttpStatusCode.Unauthorized, e.Message);
             }
             using var response = await client.GetAsync(method);
             // HTTP error statuses are returned in the result, never thrown; Data holds the
@@ -99,7 +100,7 @@ namespace syvoTra
             }
             catch (Exception e)
             {
-                return new ResultModel(false, 401, e.Message);
+                return new ResultModel(false, (int)HttpStatusCode.Unauthorized, e.Message);
             }
             // The body is sent as UTF-8 JSON exactly as given.
             HttpContent content = new StringContent(body, Encoding.UTF8, "application/json");
@@ -121,7 +122,7 @@ namespace syvoTra
             }
             catch (Exception e)
             {
-                return new ResultModel(false, 401, e.Message);
+                return new ResultModel(false, (int)HttpStatusCode.Unauthorized, e.Message);
             }
             HttpContent content = new StringContent(body, Encoding.UTF8, "application/json");
             using var response = await client.PostAsync(method, content);
@@ -142,7 +143,7 @@ namespace syvoTra
             }
             catch (Exception e)
             {
-                return new ResultModel(false, 401, e.Message);
+                return new ResultModel(false, (int)HttpStatusCode.Unauthorized, e.Message);
             }
             using var response = await client.DeleteAsync(method);
             return new ResultModel(response.IsSuccessStatusCode, (int)response.StatusCode, await response.Content.ReadAsStringAsync());
@@ -162,7 +163,7 @@ namespace syvoTra
             }
             catch (Exception e)
             {
-                return new ResultModel(false, 401, e.Message);
+                return new ResultModel(false, (int)HttpStatusCode.Unauthorized, e.Message);
             }
             using HttpResponseMessage response = await client.GetAsync(method);
             if (response.IsSuccessStatusCode)
@@ -195,7 +196,7 @@ namespace syvoTra
             }
             catch (Exception e)
             {
-                return new ResultModel(false, 401, e.Message);
+                return new ResultModel(false, (int)HttpStatusCode.Unauthorized, e.Message);
             }
             using var multiContent = new MultipartFormDataContent();
             var fileContent = new StreamContent(File.OpenRead(filePath));

@@ -22,9 +22,9 @@ namespace syvoTra
         /// </summary>
         private TokenResponse _token;
         /// <summary>
-        /// last time Web API was called
+        /// time the current access token was requested
         /// </summary>
-        private DateTime _lastCall;
+        private DateTime _tokenRequested;
 
         /// <summary>
         /// Private so that Instance is the only way to get an object.
@@ -53,7 +53,7 @@ namespace syvoTra
         /// <summary>
         /// time when token expires
         /// </summary>
-        private DateTime tokenExpire => _lastCall.AddSeconds(_token != null ? _token.ExpiresIn * 0.90 : 0);
+        private DateTime tokenExpire => _tokenRequested.AddSeconds(_token != null ? _token.ExpiresIn * 0.90 : 0);
 
         /// <summary>
         /// set password authentication 
@@ -95,13 +95,13 @@ namespace syvoTra
         {
             DateTime now = DateTime.UtcNow;
             // Renew when there is no token or 90% of its lifetime has passed; with ExpiresIn 3600
-            // the token is replaced once 3240 seconds have gone by since _lastCall.
+            // the token is replaced once 3240 seconds have gone by since _tokenRequested.
             if (_token == null || tokenExpire < now)
             {
                 _token = await getAccessTokenAsync();
                 // The time is taken before the request, so expiry is counted from slightly before
                 // the token was issued and renewal comes a little early.
-                _lastCall = now;
+                _tokenRequested = now;
             }
 
             return _token.AccessToken;
@@ -161,7 +161,7 @@ namespace syvoTra
             if (response.IsError)
             {
                 // The exception reaches GetAccessTokenAsync before _token is assigned, so the
-                // previous token and _lastCall stay as they were.
+                // previous token and _tokenRequested stay as they were.
                 throw new Exception(response.Error);
             }
 

@@ -9,10 +9,10 @@ namespace syvoTra.Common
     {
         public static System.Version GetVersion()
         {
-            return (new Foo()).GetAssemblyVersion();
+            return new VersionReader().GetAssemblyVersion();
         }
 
-        private class Foo
+        private class VersionReader
         {
             public System.Version GetAssemblyVersion()
             {
